@@ -23,11 +23,11 @@ namespace HID
                 object value = prop.GetValue(obj);
 
                 if (value is String)
-                    value = String.Format("", value);
+                    value = String.Format("'{0}'", value);
                 else if (value is Boolean)
                     value = value.ToString().ToLower();
                 else if (value == null)
-                    value = "";
+                    value = "null";
 
                 json += String.Format("'{0}':{1},", name, value);
             }
