@@ -5,7 +5,6 @@ using Xunit;
 
 namespace Tests
 {
-    // One class: the key is a static field that every MD5Crypto shares.
     public class MD5CryptoTests
     {
         private const string Encrypted = "Dz59uFclSL+aQ0OYoLWDIg==";
@@ -13,7 +12,9 @@ namespace Tests
         [Fact]
         public void EncryptGivesTripleDesOfTheMd5Key()
         {
-            Assert.Equal(Encrypted, new MD5Crypto("secret").Encrypt("hello world"));
+            var crypto = new MD5Crypto("secret");
+            new MD5Crypto("other");
+            Assert.Equal(Encrypted, crypto.Encrypt("hello world"));
         }
 
         [Fact]

@@ -6,7 +6,7 @@ namespace MD5CryptoLibrary
 {
     public class MD5Crypto
     {
-        private static string hash = string.Empty;
+        private string hash = string.Empty;
 
         private static string AppName = "";
         private static Int32 ServerAppId = 4;
