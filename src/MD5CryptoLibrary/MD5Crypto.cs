@@ -6,7 +6,7 @@ namespace MD5CryptoLibrary
 {
     public class MD5Crypto
     {
-        private string hash = string.Empty;
+        private string key = string.Empty;
 
         private static string AppName = "";
         private static Int32 ServerAppId = 4;
@@ -21,7 +21,7 @@ namespace MD5CryptoLibrary
         /// <param name="key">Encryption key</param>
         public MD5Crypto(string key)
         {
-            hash = key;
+            this.key = key;
         }
 
         /// <summary>
@@ -42,7 +42,7 @@ namespace MD5CryptoLibrary
             try
             {
                 var byteKey = md5CryptoServiceProvider.ComputeHash(
-                    Encoding.UTF8.GetBytes(hash));
+                    Encoding.UTF8.GetBytes(key));
 
                 using (var cryptoServiceProvider = new TripleDESCryptoServiceProvider())
                 {
@@ -85,7 +85,7 @@ namespace MD5CryptoLibrary
             try
             {
                 var byteKey = md5CryptoServiceProvider.ComputeHash(
-                    Encoding.UTF8.GetBytes(hash));
+                    Encoding.UTF8.GetBytes(key));
 
                 using (var cryptoServiceProvider = new TripleDESCryptoServiceProvider())
                 {
