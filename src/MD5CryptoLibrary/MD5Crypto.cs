@@ -50,9 +50,9 @@ namespace MD5CryptoLibrary
                     cryptoServiceProvider.Mode = CipherMode.ECB;
                     cryptoServiceProvider.Padding = PaddingMode.PKCS7;
 
-                    using (var ms = cryptoServiceProvider.CreateDecryptor())
+                    using (var decryptor = cryptoServiceProvider.CreateDecryptor())
                     {
-                        var retByteArray = ms.TransformFinalBlock(
+                        var retByteArray = decryptor.TransformFinalBlock(
                             bytes, 0, bytes.Length);
 
                         outString = Encoding.UTF8.GetString(retByteArray);
@@ -93,9 +93,9 @@ namespace MD5CryptoLibrary
                     cryptoServiceProvider.Mode = CipherMode.ECB;
                     cryptoServiceProvider.Padding = PaddingMode.PKCS7;
 
-                    using (var ms = cryptoServiceProvider.CreateEncryptor())
+                    using (var encryptor = cryptoServiceProvider.CreateEncryptor())
                     {
-                        var retByteArray = ms.TransformFinalBlock(
+                        var retByteArray = encryptor.TransformFinalBlock(
                             bytes, 0, bytes.Length);
 
                         outString = Convert.ToBase64String(retByteArray, 0,
