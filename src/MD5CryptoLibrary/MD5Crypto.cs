@@ -27,7 +27,7 @@ namespace MD5CryptoLibrary
         /// <summary>
         /// Data Decryption
         /// </summary>
-        /// <param name="inData">Decrypted data</param>
+        /// <param name="inData">Encrypted data</param>
         /// <returns>The decrypted data</returns>
         public string Decrypt(string inData)
         {
